@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class pipe_move : MonoBehaviour {
+
+    public float speed;
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+        // Moves by speed per frame, so pipe speed follows the frame rate.
+        transform.Translate(new Vector3(1 * speed, 0, 0));
+	}
+}
