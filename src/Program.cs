@@ -11,7 +11,7 @@ public class Program
         var body = new Rigidbody2D();
         var bird = new Control_bird { force = 300 };
         new GameObject(body, bird);
-        var manager = new GameManager { pipePrefab = new GameObject(new pipe_move { speed = -0.05f }), scoreText = new Text(), endPanel = new GameObject() };
+        var manager = new GameManager { pipePrefab = new GameObject(new pipe_move { speed = -2.5f }), scoreText = new Text(), endPanel = new GameObject() };
         manager.pipePrefab.SetActive(false);
         manager.endPanel.SetActive(false);
         new GameObject(manager);

@@ -11,7 +11,7 @@ public class pipe_move : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // Moves by speed per frame, so pipe speed follows the frame rate; stops when Time.timeScale is 0.
-        transform.Translate(new Vector3(1 * speed * Time.timeScale, 0, 0));
+        // Moves by speed per second, so pipe speed does not follow the frame rate; stops when Time.timeScale is 0.
+        transform.Translate(new Vector3(1 * speed * Time.deltaTime, 0, 0));
 	}
 }

@@ -66,14 +66,14 @@ public class MonoBehaviour : Component
             m.SendMessage("Update");
         }
         foreach (var r in waiting)
-            if ((routines[r] -= Time.timeScale / 50) <= 0) Resume(r);
+            if ((routines[r] -= Time.deltaTime) <= 0) Resume(r);
     }
 }
 
 public class Rigidbody2D : Component
 {
     public Vector2 velocity;
-    public void AddForce(Vector2 force) => velocity += force * Time.timeScale / 50;
+    public void AddForce(Vector2 force) => velocity += force * Time.deltaTime;
 }
 
 public class Collider2D : Component { }
@@ -96,4 +96,4 @@ public static class Input
 
 public static class Debug { public static void Log(object message) => System.Console.WriteLine(message); }
 public static class Random { public static float Range(float min, float max) => min + System.Random.Shared.NextSingle() * (max - min); }
-public static class Time { public static float timeScale = 1; }
+public static class Time { public static float timeScale = 1; public static float deltaTime => timeScale / 50; }
